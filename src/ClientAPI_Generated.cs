@@ -352,4 +352,124 @@ namespace NorsaRex.ClientAPI {
         TriggerBoolEvent = 20
     }
 
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = "Register")]
+    public class Register : global::ProtoBuf.IExtensible {
+        global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = "DebugMessage")]
+    public class DebugMessage : global::ProtoBuf.IExtensible {
+        global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = "Disconnect")]
+    public class Disconnect : global::ProtoBuf.IExtensible {
+        global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = "RequestEvent")]
+    public class RequestEvent : global::ProtoBuf.IExtensible {
+        global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = "SendCommand")]
+    public class SendCommand : global::ProtoBuf.IExtensible {
+        global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = "SendFileSystemEvent")]
+    public class SendFileSystemEvent : global::ProtoBuf.IExtensible {
+        global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = "SendAutoMatchEvent")]
+    public class SendAutoMatchEvent : global::ProtoBuf.IExtensible {
+        global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = "AutoMatchUserResponse")]
+    public class AutoMatchUserResponse : global::ProtoBuf.IExtensible {
+        global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = "SendGameFriendsList")]
+    public class SendGameFriendsList : global::ProtoBuf.IExtensible {
+        global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = "SendError")]
+    public class SendError : global::ProtoBuf.IExtensible {
+        global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = "SendUserCommand")]
+    public class SendUserCommand : global::ProtoBuf.IExtensible {
+        global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = "TriggerAutoMatchEvent")]
+    public class TriggerAutoMatchEvent : global::ProtoBuf.IExtensible {
+        global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+
+}
+
+namespace NorsaRex.ClientAPI.Events {
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = "VoiceUserEventData")]
+    public class VoiceUserEventData : global::ProtoBuf.IExtensible {
+        global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+
 }
